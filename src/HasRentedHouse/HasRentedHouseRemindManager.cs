@@ -56,6 +56,7 @@ namespace HouseClient.HouseManage.HasRentedHouse {
                 // including one thrown by the callback, is logged and not rethrown.
                 if (remind.ChargeCount + remind.MaturityCount > 0) {
                     HasRentedHouseRemindHandler(remind);
+                    RentHouseConfig.LastRemindTime = DateTime.Now;
                 }
             } catch (Exception ex) {
                 RemindLogManager.Error(ex.ToString());

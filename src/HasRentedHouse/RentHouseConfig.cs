@@ -36,6 +36,7 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             }
             set {
                 _lastRemindTime = value;
+                Save();
             }
         }
 

@@ -220,34 +220,7 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             result.AdvanceType = (AdvanceType)Enum.Parse(typeof(AdvanceType), dr["AdvanceType"].ToString());
             result.Remarks = dr["Remarks"].ToString();
 
-            result.HouseDataSimple = new HouseData();
-            // These columns are converted straight from the object. Price, BuildArea and UseArea
-            // use TryParse instead, so a value that cannot be read leaves them at 0 rather than
-            // throwing.
-            result.HouseDataSimple.DbId = Convert.ToInt32(dr["Id"]);
-            result.HouseDataSimple.DataType = (HouseDataType)Convert.ToInt32(dr["DataType"]);
-            result.HouseDataSimple.Title = dr["Title"].ToString();
-            result.HouseDataSimple.Content = dr["Content"].ToString();
-            result.HouseDataSimple.HouseType.RoomCount = Convert.ToInt32(dr["RoomCount"]);
-            result.HouseDataSimple.HouseType.OfficeCount = Convert.ToInt32(dr["OfficeCount"]);
-            result.HouseDataSimple.HouseType.ToiletCount = Convert.ToInt32(dr["ToiletCount"]);
-            result.HouseDataSimple.HouseType.BalconyCount = Convert.ToInt32(dr["BalconyCount"]);
-            result.HouseDataSimple.HouseType.CookroomCount = Convert.ToInt32(dr["CookromCount"]);
-            result.HouseDataSimple.AreaName = dr["AreaName"].ToString();
-            result.HouseDataSimple.CommName = dr["CommName"].ToString();
-            result.HouseDataSimple.UserDefineCode = dr["UserDefineCode"].ToString();
-            result.HouseDataSimple.Wymc = dr["Wymc"].ToString();
-            result.HouseDataSimple.HouseOri = dr["HouseOri"].ToString();
-            float.TryParse(dr["Price"].ToString(), out result.HouseDataSimple.Price);
-            result.HouseDataSimple.HouseAge = Convert.ToInt32(dr["HouseAge"]);
-            float.TryParse(dr["BuildArea"].ToString(), out result.HouseDataSimple.BuildArea);
-            float useArea = 0;
-            float.TryParse(dr["UseArea"].ToString(), out useArea);
-            result.HouseDataSimple.UseArea = useArea;
-            result.HouseDataSimple.HouseFloor.ProFloor = Convert.ToInt32(dr["ProFloor"]);
-            result.HouseDataSimple.HouseFloor.FloorNum = Convert.ToInt32(dr["FloorNum"]);
-            result.HouseDataSimple.FitmentType = dr["FitmentType"].ToString();
-            result.HouseDataSimple.Address = dr["Address"].ToString();
+            result.HouseDataSimple = HouseData.Create(dr);
 
             return result;
         }

@@ -1,3 +1,5 @@
+using HouseClient.UI.Controls;
+
 namespace HouseClient.HouseManage.HasRentedHouse.UI
 {
     partial class HasRentedHouseListForm
@@ -219,6 +221,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             this.pgRent.PageIndex = 1;
             this.pgRent.Size = new System.Drawing.Size(217, 26);
             this.pgRent.TabIndex = 306;
+            this.pgRent.PageChanged += new System.EventHandler(this.but_Search_Click);
             // 
             // label5
             // 

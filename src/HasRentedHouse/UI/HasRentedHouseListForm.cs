@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using Gipmis.Client.Controls;
 using System.Drawing.Imaging;
 using HouseClient.UI.Controls;
+using HouseClient.UI.HouseManage;
 namespace HouseClient.HouseManage.HasRentedHouse.UI
 {
     public partial class HasRentedHouseListForm : BaseForm
@@ -264,12 +265,12 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
 
         private void dgv_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-
+            UICommon.CellMouseLeave(dgv, e.RowIndex);
         }
 
         private void dgv_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-
+            UICommon.CellMouseEnter(dgv, e.RowIndex);
         }
 
         private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
