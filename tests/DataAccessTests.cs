@@ -55,6 +55,10 @@ namespace HouseManage.Tests
             args.PageIndex = 1;
             args.RentTimeStart = DateTime.Today.AddDays(-4);
             Assert.Equal(5, DataAccess.GetRentHouseInfoList(ref args).Count);
+            args.RentTimeEnd = args.RentTimeStart;
+            Assert.Single(DataAccess.GetRentHouseInfoList(ref args));
+            args.MaturityTimeEnd = DateTime.Today.AddYears(1);
+            Assert.Single(DataAccess.GetRentHouseInfoList(ref args));
         }
 
         [Fact]

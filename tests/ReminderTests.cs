@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using HouseClient.HouseManage.HasRentedHouse;
 using Xunit;
@@ -53,6 +54,9 @@ namespace HouseManage.Tests
             Assert.True(done.WaitOne(10000));
             Assert.Equal(1, got.ChargeCount);
             Assert.Equal(1, got.MaturityCount);
+            // The time is stored after the callback returns, so the saved file is awaited.
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(RentHouseConfig.UserRentHouseConfigFile)
+                && File.ReadAllText(RentHouseConfig.UserRentHouseConfigFile).Contains(DateTime.Today.ToShortDateString()), 10000));
             Assert.True(RentHouseConfig.HasRemindedToday);
         }
     }

@@ -185,14 +185,14 @@ namespace HouseClient.HouseManage.HasRentedHouse
             }
             // DateTime.MinValue is the unset marker from the args constructor, so each of the four
             // bounds is added only when set, and a set bound is compared as a yyyy-MM-dd string
-            // that includes the bound itself.
+            // that includes the bound day itself: an end bound is compared as less than the next day.
             if (args.RentTimeStart != DateTime.MinValue)
             {
                 sbScope.Append(" and r.[RentTime]>='" + args.RentTimeStart.ToString("yyyy-MM-dd") + "'");
             }
             if (args.RentTimeEnd != DateTime.MinValue)
             {
-                sbScope.Append(" and r.[RentTime]<='" + args.RentTimeEnd.ToString("yyyy-MM-dd") + "'");
+                sbScope.Append(" and r.[RentTime]<'" + args.RentTimeEnd.AddDays(1).ToString("yyyy-MM-dd") + "'");
             }
             if (args.MaturityTimeStart != DateTime.MinValue)
             {
@@ -200,7 +200,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             }
             if (args.MaturityTimeEnd != DateTime.MinValue)
             {
-                sbScope.Append(" and r.[MaturityTime]<='" + args.MaturityTimeEnd.ToString("yyyy-MM-dd") + "'");
+                sbScope.Append(" and r.[MaturityTime]<'" + args.MaturityTimeEnd.AddDays(1).ToString("yyyy-MM-dd") + "'");
             }
 
             // The page query and the count query share the same where text, so TotalCount counts
@@ -405,11 +405,10 @@ namespace HouseClient.HouseManage.HasRentedHouse
         {
             get
             {
-                // Ceiling division of TotalCount by HouseDbHelper.PageSize, which is separate from
-                // this object's PageSize field; with 61 records and a size of 30, 61 / 30 = 2
-                // remainder 1, so there are 3 pages.
-                int page = TotalCount / HouseDbHelper.PageSize;
-                if ((TotalCount % HouseDbHelper.PageSize) > 0)
+                // Ceiling division of TotalCount by this object's PageSize; with 61 records and a
+                // size of 30, 61 / 30 = 2 remainder 1, so there are 3 pages.
+                int page = TotalCount / PageSize;
+                if ((TotalCount % PageSize) > 0)
                 {
                     page++;
                 }

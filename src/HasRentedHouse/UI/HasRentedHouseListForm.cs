@@ -289,12 +289,14 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                     HouseData house = HouseDbHelper.GetHouseData(info.HouseId);
                     if (house != null)
                     {
-                        HouseEdit from = new HouseEdit();
-                        from.BindHouseData(house);
-                        from.Icon = this.Icon;
-                        from.Text = house.Title;
-                        from.SetReadonly();
-                        from.ShowDialog();
+                        using (HouseEdit from = new HouseEdit())
+                        {
+                            from.BindHouseData(house);
+                            from.Icon = this.Icon;
+                            from.Text = house.Title;
+                            from.SetReadonly();
+                            from.ShowDialog();
+                        }
                     }
                 }
                 else if (colName == "dgv_Add")
