@@ -74,9 +74,9 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(UserRentHouseConfigFile);
 
-            XmlNode xmlNode1 = xmlDoc.SelectSingleNode("xml/lastremindtime");
+            XmlNode lastRemindTimeNode = xmlDoc.SelectSingleNode("xml/lastremindtime");
             // Parses with the current culture, which is the culture ToXml used to write the value.
-            _lastRemindTime = DateTime.Parse(xmlNode1.Attributes["value"].Value);
+            _lastRemindTime = DateTime.Parse(lastRemindTimeNode.Attributes["value"].Value);
         }
 
         private static void Save() {

@@ -124,15 +124,15 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             // date that is not before now. The 1200-step cap ends the loop for very old start
             // dates. Example: with a cycle of 3 and a start 4 months ago, one step lands 1 month
             // ago and a second lands 2 months ahead, which is the next payment date.
-            DateTime tmpDt = this.RentTime;
-            while (tmpDt < DateTime.Now) {
-                tmpDt = tmpDt.AddMonths(this.PayCycleOfMonth);
+            DateTime payTime = this.RentTime;
+            while (payTime < DateTime.Now) {
+                payTime = payTime.AddMonths(this.PayCycleOfMonth);
                 count++;
                 if (count > 1200) return false;
             }
 
             //如果应该支付租金时间已大于到期时间，则取消提醒
-            if (tmpDt > this.MaturityTime) {
+            if (payTime > this.MaturityTime) {
                 return false;
             }
 
@@ -140,10 +140,10 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             // leaves the date unchanged.
             switch (this.AdvanceType) {
                 case AdvanceType.Day:
-                    tmpDt = tmpDt.AddDays(-1 * this.Advance);
+                    payTime = payTime.AddDays(-1 * this.Advance);
                     break;
                 case AdvanceType.Month:
-                    tmpDt = tmpDt.AddMonths(-1 * this.Advance);
+                    payTime = payTime.AddMonths(-1 * this.Advance);
                     break;
             }
 
@@ -151,9 +151,9 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             // reminded. A lead time that pushes the date into the past gives zero or a negative
             // count and still returns true. In the example above, a 5-day lead leaves about 55
             // days, so there is no reminder.
-            TimeSpan ts2 = tmpDt.Subtract(DateTime.Now);
-            if (ts2.Days <= 7) {
-                dayCount = ts2.Days;
+            TimeSpan ts = payTime.Subtract(DateTime.Now);
+            if (ts.Days <= 7) {
+                dayCount = ts.Days;
                 return true;
             }
 
@@ -168,7 +168,7 @@ namespace HouseClient.HouseManage.HasRentedHouse {
         public bool IsTimeToRemindOfMaturity(out int dayCount) {
             dayCount = 0;
 
-            TimeSpan ts2;
+            TimeSpan ts;
 
             //如只比较日期
             DateTime maturityDt = this.MaturityTime;
@@ -177,9 +177,9 @@ namespace HouseClient.HouseManage.HasRentedHouse {
             // gives 3. A lease already past maturity gives a negative count, which is also
             // reported as true.
             maturityDt = DateTime.Parse(maturityDt.ToShortDateString());
-            ts2 = maturityDt.Subtract(DateTime.Parse(DateTime.Now.ToShortDateString()));
-            if (ts2.Days <= 7) {
-                dayCount = ts2.Days;
+            ts = maturityDt.Subtract(DateTime.Parse(DateTime.Now.ToShortDateString()));
+            if (ts.Days <= 7) {
+                dayCount = ts.Days;
                 return true;
             }
 

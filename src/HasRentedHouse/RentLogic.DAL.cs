@@ -128,8 +128,8 @@ namespace HouseClient.HouseManage.HasRentedHouse
             {
                 SQLiteCommand command = new SQLiteCommand();
                 command.CommandText = sql;
-                DataSet addSet = DbHelper.ExecuteQueryDataSet(command);
-                foreach (DataRow dr in addSet.Tables[0].Rows)
+                DataSet ds = DbHelper.ExecuteQueryDataSet(command);
+                foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     // Returning from inside the try still runs the finally, so the lock is
                     // released before the caller receives the record.

@@ -237,20 +237,20 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             try
             {
                 HouseData info = null;
-                using (SelectRentHouseFrom from = new SelectRentHouseFrom())
+                using (SelectRentHouseFrom form = new SelectRentHouseFrom())
                 {
-                    from.Icon = this.Icon;
-                    if (from.ShowDialog(this) == DialogResult.OK)
+                    form.Icon = this.Icon;
+                    if (form.ShowDialog(this) == DialogResult.OK)
                     {
-                        info = from.SelectHouseData;
+                        info = form.SelectHouseData;
                     }
                 }
                 if (info != null)
                 {
-                    using (HasRentedHouseInfoForm from = new HasRentedHouseInfoForm(info, 0))
+                    using (HasRentedHouseInfoForm form = new HasRentedHouseInfoForm(info, 0))
                     {
-                        from.Icon = this.Icon;
-                        if (from.ShowDialog(this) == DialogResult.OK)
+                        form.Icon = this.Icon;
+                        if (form.ShowDialog(this) == DialogResult.OK)
                         {
                             LoadData();
                         }
@@ -289,13 +289,13 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                     HouseData house = HouseDbHelper.GetHouseData(info.HouseId);
                     if (house != null)
                     {
-                        using (HouseEdit from = new HouseEdit())
+                        using (HouseEdit form = new HouseEdit())
                         {
-                            from.BindHouseData(house);
-                            from.Icon = this.Icon;
-                            from.Text = house.Title;
-                            from.SetReadonly();
-                            from.ShowDialog();
+                            form.BindHouseData(house);
+                            form.Icon = this.Icon;
+                            form.Text = house.Title;
+                            form.SetReadonly();
+                            form.ShowDialog();
                         }
                     }
                 }
@@ -304,10 +304,10 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                     // Starts another lease for the same house, reusing the row's HouseDataSimple
                     // with id 0.
                     RentHouseInfo info = dgv.Rows[e.RowIndex].Tag as RentHouseInfo;
-                    using (HasRentedHouseInfoForm from = new HasRentedHouseInfoForm(info.HouseDataSimple, 0))
+                    using (HasRentedHouseInfoForm form = new HasRentedHouseInfoForm(info.HouseDataSimple, 0))
                     {
-                        from.Icon = this.Icon;
-                        if (from.ShowDialog(this) == DialogResult.OK)
+                        form.Icon = this.Icon;
+                        if (form.ShowDialog(this) == DialogResult.OK)
                         {
                             LoadData();
                         }
@@ -316,10 +316,10 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                 else if (colName == "dgv_Update")
                 {
                     RentHouseInfo info = dgv.Rows[e.RowIndex].Tag as RentHouseInfo;
-                    using (HasRentedHouseInfoForm from = new HasRentedHouseInfoForm(info.HouseDataSimple, info.RentHouseInfoId))
+                    using (HasRentedHouseInfoForm form = new HasRentedHouseInfoForm(info.HouseDataSimple, info.RentHouseInfoId))
                     {
-                        from.Icon = this.Icon;
-                        if (from.ShowDialog(this) == DialogResult.OK)
+                        form.Icon = this.Icon;
+                        if (form.ShowDialog(this) == DialogResult.OK)
                         {
                             LoadData();
                         }
@@ -366,8 +366,8 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                 List<RentHouseInfo> list = new List<RentHouseInfo>();
                 // Fetches the unfiltered list, ignoring keyword, dates and paging. The pager is
                 // then set to a single page holding only the matches.
-                List<RentHouseInfo> lsit2 = DataAccess.GetRentHouseInfoList();
-                foreach (var item in lsit2)
+                List<RentHouseInfo> allList = DataAccess.GetRentHouseInfoList();
+                foreach (var item in allList)
                 {
                     int days = 0;
                     if (item.IsTimeToRemindOfCharge(out days))
@@ -389,8 +389,8 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             try
             {
                 List<RentHouseInfo> list = new List<RentHouseInfo>();
-                List<RentHouseInfo> lsit2 = DataAccess.GetRentHouseInfoList();
-                foreach (var item in lsit2)
+                List<RentHouseInfo> allList = DataAccess.GetRentHouseInfoList();
+                foreach (var item in allList)
                 {
                     int days = 0;
                     // Same flow as the charge view, but keeps records due a maturity reminder.
@@ -449,10 +449,10 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                 if (e.RowIndex > -1)
                 {
                     RentHouseInfo info = dgv.Rows[e.RowIndex].Tag as RentHouseInfo;
-                    using (HasRentedHouseInfoForm from = new HasRentedHouseInfoForm(info.HouseDataSimple, info.RentHouseInfoId))
+                    using (HasRentedHouseInfoForm form = new HasRentedHouseInfoForm(info.HouseDataSimple, info.RentHouseInfoId))
                     {
-                        from.Icon = this.Icon;
-                        if (from.ShowDialog(this) == DialogResult.OK)
+                        form.Icon = this.Icon;
+                        if (form.ShowDialog(this) == DialogResult.OK)
                         {
                             LoadData();
                         }
