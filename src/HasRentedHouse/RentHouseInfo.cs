@@ -168,16 +168,13 @@ namespace HouseClient.HouseManage.HasRentedHouse {
         public bool IsTimeToRemindOfMaturity(out int dayCount) {
             dayCount = 0;
 
-            TimeSpan ts;
-
             //如只比较日期
-            DateTime maturityDt = this.MaturityTime;
             // Round-tripping through the short date string drops the time of day on both sides, so
             // the difference is in whole days. For example, maturity three days ahead at any hour
             // gives 3. A lease already past maturity gives a negative count, which is also
             // reported as true.
-            maturityDt = DateTime.Parse(maturityDt.ToShortDateString());
-            ts = maturityDt.Subtract(DateTime.Parse(DateTime.Now.ToShortDateString()));
+            DateTime maturityDt = DateTime.Parse(this.MaturityTime.ToShortDateString());
+            TimeSpan ts = maturityDt.Subtract(DateTime.Parse(DateTime.Now.ToShortDateString()));
             if (ts.Days <= 7) {
                 dayCount = ts.Days;
                 return true;

@@ -220,8 +220,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             try
             {
                 #region 记录总数
-                SQLiteCommand command_Count = null;
-                command_Count = new SQLiteCommand();
+                SQLiteCommand command_Count = new SQLiteCommand();
                 command_Count.CommandText = countSql;
                 // @key is bound only when the where text contains it, and each command gets its
                 // own parameter object.
@@ -239,8 +238,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
                 #endregion
 
                 #region 符合搜索条件的记录
-                SQLiteCommand command = null;
-                command = new SQLiteCommand();
+                SQLiteCommand command = new SQLiteCommand();
                 command.CommandText = commandText;
                 if (hasKey)
                 {
@@ -278,8 +276,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             readWriteLock.AcquireWriterLock(Timeout.Infinite);
             try
             {
-                SQLiteCommand command = null;
-                command = new SQLiteCommand();
+                SQLiteCommand command = new SQLiteCommand();
                 command.CommandText = commandText;
                 DataSet ds = DbHelper.ExecuteQueryDataSet(command);
                 foreach (DataRow dr in ds.Tables[0].Rows)

@@ -88,9 +88,7 @@ namespace HouseClient
             float.TryParse(dr["Price"].ToString(), out result.Price);
             result.HouseAge = Convert.ToInt32(dr["HouseAge"]);
             float.TryParse(dr["BuildArea"].ToString(), out result.BuildArea);
-            float useArea = 0;
-            float.TryParse(dr["UseArea"].ToString(), out useArea);
-            result.UseArea = useArea;
+            float.TryParse(dr["UseArea"].ToString(), out result.UseArea);
             result.HouseFloor.ProFloor = Convert.ToInt32(dr["ProFloor"]);
             result.HouseFloor.FloorNum = Convert.ToInt32(dr["FloorNum"]);
             result.FitmentType = dr["FitmentType"].ToString();
