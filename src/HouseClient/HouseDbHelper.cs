@@ -13,11 +13,6 @@ namespace HouseClient
     public class HouseDbHelper
     {
         /// <summary>
-        /// 每页记录数
-        /// </summary>
-        public static int PageSize = 30;
-
-        /// <summary>
         /// 房源，没有时为 null
         /// </summary>
         public static HouseData GetHouseData(int id)
